@@ -600,6 +600,61 @@ namespace CGDemo
 			m_formCG.UpdateCompositionsList();
 		}
 
+		/*render color bars ("") or the given file through the CG into the preview panel*/
+		private void RenderMediaFile(string _sFile)
+		{
+			try
+			{
+				/*stop previous graph*/
+				if (m_mediaCtrl!=null)
+					m_mediaCtrl.Stop();
+
+				m_objGraph = (IFilterGraph2)new FilterGraph();
+				m_objGraphBuilder = (ICaptureGraphBuilder2)new CaptureGraphBuilder2();
+				int hr = m_objGraphBuilder.SetFiltergraph(m_objGraph);
+				DsError.ThrowExceptionForHR(hr);
+
+				if (_sFile=="")
+				{
+					MLSTILLSOURCELib.CoMLStillSourceClass _pStillSource = new MLSTILLSOURCELib.CoMLStillSourceClass();
+					UpdateOutputRes(_pStillSource);
+					sourceFilter = (IBaseFilter)_pStillSource;
+					hr = m_objGraph.AddFilter(sourceFilter,"Color Bars");
+				}
+				else
+				{
+					hr = m_objGraph.AddSourceFilter(_sFile,_sFile,out sourceFilter);
+				}
+				DsError.ThrowExceptionForHR(hr);
+
+				/*the CG is created once, so loaded templates survive a new graph*/
+				if (m_objMLCharGen==null)
+				{
+					m_objMLCharGen = new MLCHARGENLib.CoMLCharGenClass();
+					m_objMLCharGen.OnCGEvent += m_objMLCharGen_OnCGEvent;
+					m_objMLCharGen.OnFlashCallback += m_objMLCharGen_OnFlashCallback;
+					m_objMLCharGen.OnTransitionDone += m_objMLCharGen_OnTransitionDone;
+					m_objMLCharGen.OnFrame += m_objMLCharGen_OnFrame;
+					m_objMLCharGen.OnEndOfClip += m_objMLCharGen_OnEndOfClip;
+				}
+				hr = m_objGraph.AddFilter((IBaseFilter)m_objMLCharGen,"AlnoDex CG");
+				DsError.ThrowExceptionForHR(hr);
+
+				hr = m_objGraphBuilder.RenderStream(null,null,sourceFilter,(IBaseFilter)m_objMLCharGen,null);
+				DsError.ThrowExceptionForHR(hr);
+
+				ConfigureVideoWindow((IVideoWindow)m_objGraph,panelPreview);
+
+				m_mediaCtrl = (IMediaControl)m_objGraph;
+				hr = m_mediaCtrl.Run();
+				DsError.ThrowExceptionForHR(hr);
+			}
+			catch(Exception _e)
+			{
+				MessageBox.Show(this,"Error render media file:\n"+_e,"AlnoDex CG Demo");
+			}
+		}
+
 		 void ConfigureVideoWindow(IVideoWindow videoWindow,Control hWin)
 		{
 			// The owner is set before the child style so the video window becomes a child of the
