@@ -1,4 +1,5 @@
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -17,7 +18,8 @@ public class PreviewTests : Ui
 			Assert.Equal("640x480 VGA", res.Items[0].ToString());
 			Assert.Equal("1920x1080 HD1080 60p", res.Items[14].ToString());
 			Assert.Equal("720x576 PAL 4:3", res.Text);
-			Assert.Contains("Run: colour bars 720x576 aspect 4:3 25 fps MG_STILL_INTERLACE_UPPER in a ", Log.ToString());
+			Size preview = Get<Panel>(f, "panelPreview").ClientSize;
+			Assert.Contains("Run: colour bars 720x576 aspect 4:3 25 fps MG_STILL_INTERLACE_UPPER in a " + preview.Width + "x" + preview.Height + " window", Log.ToString());
 			// files named with "Demo" are left out, "<Browse>" comes last
 			ComboBox files = Get<ComboBox>(f, "comboBoxCGDemoFile");
 			Assert.Equal(new[] { "NoNews.ml-cgc", "broadcast.ml-cgc" }, files.Items.Cast<string>().Take(2).OrderBy(s => s, System.StringComparer.Ordinal));
@@ -76,7 +78,7 @@ public class PreviewTests : Ui
 			Assert.DoesNotContain("Number:0", events.Text);
 			Click(f, "buttonCGRewind");
 			string before = events.Text;
-			while (events.Text == before) Pump(10);
+			for (int i = 0; i < 100 && events.Text == before; i++) Pump(10);
 			Assert.EndsWith("Number:0", events.Text);
 		});
 	}
