@@ -97,7 +97,7 @@ namespace CGDemo
 			comboRes.Items.Add(new CResInfo(720,480,16,9,29.97,MLSTILLSOURCELib.eMGInterlace.MG_STILL_INTERLACE_LOWER,"720x480 NTSC 16:9"));
 			comboRes.Items.Add(new CResInfo(1280,720,16,9,25.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_INTERLACE_UPPER,"1280x720 HD720 50i"));
 			comboRes.Items.Add(new CResInfo(1280,720,16,9,30.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_INTERLACE_UPPER,"1280x720 HD720 60i"));
-			comboRes.Items.Add(new CResInfo(1280,720,16,9,25.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_PROGRESSIVE,"1280x720 HD720 50p"));
+			comboRes.Items.Add(new CResInfo(1280,720,16,9,50.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_PROGRESSIVE,"1280x720 HD720 50p"));
 			comboRes.Items.Add(new CResInfo(1280,720,16,9,60.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_PROGRESSIVE,"1280x720 HD720 60p"));
 			comboRes.Items.Add(new CResInfo(1920,1080,16,9,25.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_INTERLACE_UPPER,"1920x1080 HD1080 50i"));
 			comboRes.Items.Add(new CResInfo(1920,1080,16,9,30.0,MLSTILLSOURCELib.eMGInterlace.MG_STILL_INTERLACE_UPPER,"1920x1080 HD1080 60i"));
@@ -193,7 +193,7 @@ namespace CGDemo
 			try
 			{
 				OpenFileDialog _dlg = new OpenFileDialog();
-				_dlg.Filter = "Media Files (*.avi,*.mxf,*.asf,*.wmv,*.mov,*.mp4,*.m4v,*.f4v,*.mpg,*.mpeg,*.mp2,*.m2v,*.m2t,*.mts,*.ml-tse,*.ml-live,*.ts,*.vob,*.mkv,*.dv,*.bmp,*.jpg,*.tga,*.png,*.png)|*.vob;*.mxf;*.swf;*.avi;*.asf;*.wmv;*.mov;*.mpg;*.mpeg;*.ts;*.dv;*.bmp;*.jpg;*.tga;*.png;*.mp4;*.m4v;*.mts;*.m2v;*.m2t;*.m2ts|All Files|*.*";
+				_dlg.Filter = "Media Files (*.avi,*.mxf,*.asf,*.wmv,*.mov,*.mp4,*.m4v,*.f4v,*.mpg,*.mpeg,*.mp2,*.m2v,*.m2t,*.mts,*.ml-tse,*.ml-live,*.ts,*.vob,*.mkv,*.dv,*.bmp,*.jpg,*.tga,*.png,*.png)|*.vob;*.mxf;*.swf;*.avi;*.asf;*.wmv;*.mov;*.mpg;*.mpeg;*.ts;*.dv;*.bmp;*.jpg;*.tga;*.png;*.mp4;*.m4v;*.mts;*.m2v;*.m2t;*.m2ts;*.mkv;*.f4v;*.mp2;*.ml-tse;*.ml-live|All Files|*.*";
 				if (_dlg.ShowDialog(this)==DialogResult.OK)
 				{
 					RenderMediaFile(_dlg.FileName);

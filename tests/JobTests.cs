@@ -48,6 +48,8 @@ public class PreviewTests : Ui
 		{
 			Get<ComboBox>(f, "comboRes").SelectedIndex = 5;
 			Assert.Contains("Run: colour bars 720x480 aspect 4:3 29.97 fps MG_STILL_INTERLACE_LOWER", Log.ToString());
+			Get<ComboBox>(f, "comboRes").SelectedIndex = 9;
+			Assert.Contains("Run: colour bars 1280x720 aspect 16:9 50 fps MG_STILL_PROGRESSIVE", Log.ToString());
 		});
 	}
 
