@@ -422,13 +422,13 @@ namespace CGDemo
 		{
 			try
 			{
-				double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+				double _dblEntranceTime = (double)numericEnterTime.Value;
 				// The sign of the entrance time carries show or hide: a checked box passes it as
 				// is, an unchecked one negates it. With the default 0.5 seconds, show sends 0.5
 				// and hide sends -0.5. The last argument always stays positive.
 				if (checkBoxCGLogo.Checked==false)
 					_dblEntranceTime*=-1;
-				m_objMLCharGen.CompositionsDisplay("logo","",_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+				m_objMLCharGen.CompositionsDisplay("logo","",_dblEntranceTime,0,(double)numericEnterTime.Value);
 			}
 			catch(Exception)
 			{
@@ -442,7 +442,7 @@ namespace CGDemo
 			/*show/hide composition "title"*/
 			try
 			{
-				double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+				double _dblEntranceTime = (double)numericEnterTime.Value;
 				if (checkBoxCGTitle.Checked==false)
 					_dblEntranceTime*=-1;
 				string _sTitle = textBoxTitle.Text;
@@ -450,7 +450,7 @@ namespace CGDemo
 				// an empty parameter string.
 				if (_sTitle!="") _sTitle = "title::text='"+_sTitle+"'";
 				m_objMLCharGen.CompositionsDisplay("title",
-					_sTitle,_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+					_sTitle,_dblEntranceTime,0,(double)numericEnterTime.Value);
 			}
 			catch(Exception)
 			{
@@ -462,10 +462,10 @@ namespace CGDemo
 		{
 			try
 			{
-				double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+				double _dblEntranceTime = (double)numericEnterTime.Value;
 				if (checkBoxCGStocks.Checked==false)
 					_dblEntranceTime*=-1;
-				m_objMLCharGen.CompositionsDisplay("stocks-n-weather","",_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+				m_objMLCharGen.CompositionsDisplay("stocks-n-weather","",_dblEntranceTime,0,(double)numericEnterTime.Value);
 			}
 			catch(Exception)
 			{
@@ -477,10 +477,10 @@ namespace CGDemo
 		{
 			try
 			{
-				double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+				double _dblEntranceTime = (double)numericEnterTime.Value;
 				if (checkBoxCGNews.Checked==false)
 					_dblEntranceTime*=-1;
-				m_objMLCharGen.CompositionsDisplay("news","",_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+				m_objMLCharGen.CompositionsDisplay("news","",_dblEntranceTime,0,(double)numericEnterTime.Value);
 			}
 			catch(Exception)
 			{
@@ -505,7 +505,7 @@ namespace CGDemo
                              "' banner-content::text='"+_sOverText+"'";
 				// A banner is always shown, never hidden, so the entrance time is not negated. The
 				// middle value is the hold time from numericShowTime, 10 seconds by default.
-				m_objMLCharGen.CompositionsDisplay("banner",_sParam,(double)(double)numericEnterTime.Value,(double)(double)numericShowTime.Value,(double)(double)numericEnterTime.Value);
+				m_objMLCharGen.CompositionsDisplay("banner",_sParam,(double)numericEnterTime.Value,(double)numericShowTime.Value,(double)numericEnterTime.Value);
 			}
 			catch(Exception)
 			{
@@ -528,13 +528,13 @@ namespace CGDemo
 			{
 				try
 				{
-					double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+					double _dblEntranceTime = (double)numericEnterTime.Value;
 					// Weather and stocks share the "stocks-n-weather" composition and its
 					// checkbox. A new source keeps the overlay's current visibility.
 					if (checkBoxCGStocks.Checked==false)
 						_dblEntranceTime*=-1;
 					string _sParam = "weather::content='"+_dlg.FileName+"'";
-					m_objMLCharGen.CompositionsDisplay("stocks-n-weather",_sParam,_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+					m_objMLCharGen.CompositionsDisplay("stocks-n-weather",_sParam,_dblEntranceTime,0,(double)numericEnterTime.Value);
 				}
 				catch(Exception)
 				{
@@ -552,11 +552,11 @@ namespace CGDemo
 			{
 				try
 				{
-					double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+					double _dblEntranceTime = (double)numericEnterTime.Value;
 					if (checkBoxCGStocks.Checked==false)
 						_dblEntranceTime*=-1;
 					string _sParam = "stocks::content='"+_dlg.FileName+"'";
-					m_objMLCharGen.CompositionsDisplay("stocks-n-weather",_sParam,_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+					m_objMLCharGen.CompositionsDisplay("stocks-n-weather",_sParam,_dblEntranceTime,0,(double)numericEnterTime.Value);
 				}
 				catch(Exception)
 				{
@@ -574,11 +574,11 @@ namespace CGDemo
 			{
 				try
 				{
-					double _dblEntranceTime = (double)(double)numericEnterTime.Value;
+					double _dblEntranceTime = (double)numericEnterTime.Value;
 					if (checkBoxCGNews.Checked==false)
 						_dblEntranceTime*=-1;
 					string _sParam = "news::content='"+_dlg.FileName+"'";
-					m_objMLCharGen.CompositionsDisplay("news",_sParam,_dblEntranceTime,0,(double)(double)numericEnterTime.Value);
+					m_objMLCharGen.CompositionsDisplay("news",_sParam,_dblEntranceTime,0,(double)numericEnterTime.Value);
 				}
 				catch(Exception)
 				{
